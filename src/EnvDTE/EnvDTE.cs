@@ -36,6 +36,34 @@ namespace EnvDTE
             get;
         }
     }
+
+    [System.Runtime.InteropServices.GuidAttribute("04A72314-32E9-48E2-9B87-A63603454F3E")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute]
+    [ComImport]
+    public interface DTE
+    {
+        /// <summary>The ItemOperations object, for opening files and pages in the IDE.</summary>
+        ItemOperations ItemOperations
+        {
+            [DispId(233)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+
+    [System.Runtime.InteropServices.GuidAttribute("0BEAB46B-4C07-4F94-A8D7-1626020E4E53")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute]
+    [ComImport]
+    public interface Window
+    {
+    }
+
+    [System.Runtime.InteropServices.GuidAttribute("0B48100A-473E-433C-AB8F-66B9739AB620")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute]
+    [ComImport]
+    public interface ProjectItem
+    {
+    }
 }
 
 #pragma warning restore 1591

@@ -1,3 +1,4 @@
+using EnvDTE;
 using Microsoft.VisualStudio.TemplateWizard;
 using System;
 using System.Collections.Generic;
@@ -26,6 +27,30 @@ namespace Melreza.WebStore.ProjectTemplates.Wizard
             foreach (IWizard wizard in _aggregatedWizard)
             {
                 wizard.RunFinished();
+            }
+        }
+
+        public void ProjectFinishedGenerating(Project project)
+        {
+            foreach (IWizard wizard in _aggregatedWizard)
+            {
+                wizard.ProjectFinishedGenerating(project);
+            }
+        }
+
+        public void ProjectItemFinishedGenerating(ProjectItem projectItem)
+        {
+            foreach (IWizard wizard in _aggregatedWizard)
+            {
+                wizard.ProjectItemFinishedGenerating(projectItem);
+            }
+        }
+
+        public void BeforeOpeningFile(ProjectItem projectItem)
+        {
+            foreach (IWizard wizard in _aggregatedWizard)
+            {
+                wizard.BeforeOpeningFile(projectItem);
             }
         }
 
