@@ -104,7 +104,7 @@ namespace Melreza.WebStore.ProjectTemplates.Wizard
                 values = (AggregatedWizardDefinition)reader.ReadObject(stream);
             }
 
-            if (wizardDataElement == null || values.Wizards == null)
+            if (values.Wizards == null)
             {
                 return;
             }
