@@ -109,13 +109,11 @@ namespace Melreza.WebStore.ProjectTemplates.Wizard
                 return;
             }
 
-            IWizard wizard;
             foreach (WizardDefinition def in values.Wizards)
             {
                 // Each listed wizard is created by assembly and class name; a missing assembly or
                 // a class that does not implement IWizard throws here and stops the whole run.
-                wizard = (IWizard)Activator.CreateInstance(def.WizardAssembly, def.WizardClass).Unwrap();
-                this._aggregatedWizard.Add(wizard);
+                this._aggregatedWizard.Add((IWizard)Activator.CreateInstance(def.WizardAssembly, def.WizardClass).Unwrap());
             }
         }
 
